@@ -430,14 +430,14 @@ public class Diplomacy : MonoBehaviour
         }
     }
     /// <summary>
-    /// powermax is floored at 0, so any ratio that uses it as a divisor can reach zero.
+    /// The power is floored at 0, like every other bar's value.
     /// </summary>
     public void ForumDawn()
     {
-        Statistics.powermax -= 10;
-        if (Statistics.powermax <= 0)
+        Statistics.powerhp -= 10;
+        if (Statistics.powerhp <= 0)
         {
-            Statistics.powermax = 0.0f;
+            Statistics.powerhp = 0.0f;
         }
         ussrsupport += 1;
         if (ussrsupport >= 10)

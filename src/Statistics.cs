@@ -99,7 +99,7 @@ public class Statistics : MonoBehaviour {
 
         if(News.peace==1)
         {
-            effect11.text = "эффекты:";
+            effect31.text = "эффекты:";
         }
         else 
         {
@@ -107,7 +107,7 @@ public class Statistics : MonoBehaviour {
         }
         if (News.perestroika == 1)
         {
-            effect11.text = "эффекты: - 1 единства";
+            effect51.text = "эффекты: - 1 единства";
             Parameters.unitypoints -= 1;
             if (Parameters.unitypoints <= 0)
             {
