@@ -59,7 +59,7 @@ public class Scene
         Script<Music>().clips = Enumerable.Range(1, 3).Select(i => AudioClip.Create("clip" + i, 44100 * (2 + i), 1, 44100, false)).ToArray();
 
         Run("Start");
-        Run("Update");
+        Frame();
     }
 
     public T Script<T>() where T : MonoBehaviour
@@ -85,7 +85,7 @@ public class Scene
         }
         if (!Ended)
         {
-            Run("Update");
+            Frame();
         }
         return true;
     }
@@ -188,6 +188,12 @@ public class Scene
             case Dropdown dropdown: return dropdown.options.Count > 0 ? dropdown.options[dropdown.value] : "";
             default: return ((GameObject)control).activeSelf ? "shown" : "hidden";
         }
+    }
+
+    /// <summary>One frame: each script's Update.</summary>
+    public void Frame()
+    {
+        Run("Update");
     }
 
     /// <summary>Calls Start or Update on each script that has one, as the engine does.</summary>
