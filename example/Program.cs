@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -25,14 +24,15 @@ public static class Program
         string line;
         while (!scene.Ended && (line = Console.ReadLine()) != null)
         {
-            if (line.Trim().Length == 0)
+            line = line.Trim();
+            if (line.Length == 0)
             {
                 continue;
             }
-            Console.WriteLine("> " + line.Trim());
+            Console.WriteLine("> " + line);
             if (!scene.Act(line))
             {
-                Console.WriteLine("unknown action: " + line.Trim());
+                Console.WriteLine("unknown action: " + line);
             }
             else if (!scene.Ended)
             {

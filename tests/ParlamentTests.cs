@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 
 public class ParlamentTests
@@ -68,11 +69,6 @@ public class ParlamentTests
 
     static string[] Panels(Scene scene)
     {
-        string[] panels = new string[6];
-        for (int i = 0; i < 6; i++)
-        {
-            panels[i] = scene.Show("Parlament.desc" + (i + 1));
-        }
-        return panels;
+        return Enumerable.Range(1, 6).Select(i => scene.Show("Parlament.desc" + i)).ToArray();
     }
 }
