@@ -65,7 +65,7 @@ public class Diplomacy : MonoBehaviour
     /// </summary>
     public void USAButtonOne()
     {
-        if (Parameters.politicspoints >= 99)
+        if (Parameters.politicspoints >= 100)
         {
             Parameters.politicspoints -= 100;
             float result = Random.Range(0f, 100f);
@@ -95,7 +95,7 @@ public class Diplomacy : MonoBehaviour
     /// </summary>
     public void USAButtonTwo()
     {
-        if (Parameters.politicspoints >= 24 && usatrading >= 0)
+        if (Parameters.politicspoints >= 25 && usatrading >= 1)
         {
             usatrading--;
             Parameters.politicspoints -= 25;
@@ -108,7 +108,7 @@ public class Diplomacy : MonoBehaviour
     /// </summary>
     public void USAButtonThree()
     {
-        if (usarelationships >= 0)
+        if (Parameters.politicspoints >= 25 && usarelationships >= 1)
         {
             usarelationships--;
             Parameters.politicspoints -= 25;
@@ -126,7 +126,7 @@ public class Diplomacy : MonoBehaviour
     /// </summary>
     public void FRGButtonOne()
     {
-        if (Parameters.politicspoints >= 99)
+        if (Parameters.politicspoints >= 100)
         {
             Parameters.politicspoints -= 100;
             float result = Random.Range(0f, 100f);
@@ -153,7 +153,7 @@ public class Diplomacy : MonoBehaviour
     }
     public void FRGButtonTwo()
     {
-        if (Parameters.politicspoints >= 24 && frgtrading >= 0)
+        if (Parameters.politicspoints >= 25 && frgtrading >= 1)
         {
             frgtrading--;
             Parameters.politicspoints -= 25;
@@ -165,7 +165,7 @@ public class Diplomacy : MonoBehaviour
     /// </summary>
     public void FRGButtonThree()
     {
-        if (frgrelationships >= 0)
+        if (Parameters.politicspoints >= 25 && frgrelationships >= 1)
         {
             frgrelationships--;
             Parameters.politicspoints -= 25;
@@ -178,7 +178,7 @@ public class Diplomacy : MonoBehaviour
     }
     public void USSRButtonOne()
     {
-        if (Parameters.politicspoints >= 99)
+        if (Parameters.politicspoints >= 100)
         {
             Parameters.politicspoints -= 100;
             float result = Random.Range(0f, 100f);
@@ -208,7 +208,7 @@ public class Diplomacy : MonoBehaviour
     /// </summary>
     public void USSRButtonTwo()
     {
-        if (Parameters.politicspoints >= 24 && ussrtrading >= 0)
+        if (Parameters.politicspoints >= 25 && ussrtrading >= 1)
         {
             ussrtrading--;
             Parameters.politicspoints -= 25;
@@ -220,7 +220,7 @@ public class Diplomacy : MonoBehaviour
     /// </summary>
     public void USSRButtonThree()
     {
-        if (Parameters.politicspoints >= 24 && ussrrelationships >= 0)
+        if (Parameters.politicspoints >= 25 && ussrrelationships >= 1)
         {
             ussrrelationships--;
             Parameters.politicspoints -= 25;
@@ -377,6 +377,10 @@ public class Diplomacy : MonoBehaviour
     public void AfganistanUp()
     {
         Parameters.stabilitypoints -= 5;
+        if (Parameters.stabilitypoints <= 0)
+        {
+            Parameters.stabilitypoints = 0;
+        }
         Parameters.armypoints -= 5;
         if (Parameters.armypoints <= 0)
         {
@@ -417,6 +421,11 @@ public class Diplomacy : MonoBehaviour
         if (Parties.dbdsupport <= 0)
         {
             Parties.dbdsupport = 0;
+        }
+        Parties.sepgsupport -= 2;
+        if (Parties.sepgsupport <= 0)
+        {
+            Parties.sepgsupport = 0;
         }
         Parties.sdsgupport -= 2;
         if (Parties.sdsgupport <= 0)

@@ -111,10 +111,10 @@ public class Economy : MonoBehaviour
         }
         if (militarymoney <= 21)
         {
-            Parameters.developmentpoints -= 1;
-            if (Parameters.developmentpoints <= 0)
+            Parameters.armypoints -= 1;
+            if (Parameters.armypoints <= 0)
             {
-                Parameters.developmentpoints = 0;
+                Parameters.armypoints = 0;
             }
         }
         if (resourcesmoney >= 79)

@@ -31,6 +31,7 @@ public class Influence : MonoBehaviour
     public void EvilEmpireProtest()
     {
         Parameters.politicspoints += 10;
+        soviethp += 5;
         if (soviethp >= 100.0f)
         {
             soviethp = 100.0f;

@@ -94,7 +94,7 @@ public class Intelligence : MonoBehaviour
     }
     public void ButtonTwo()
     {
-        if (decompositionpoints >= 49)
+        if (decompositionpoints >= 50)
         {
             decompositionpoints -= 50;
             glassespoints -= 1;
@@ -106,7 +106,7 @@ public class Intelligence : MonoBehaviour
     }
     public void ButtonThree()
     {
-        if (decompositionpoints >= 49)
+        if (decompositionpoints >= 50)
         {
             decompositionpoints -= 50;
             bundestaghp += 5;
@@ -118,7 +118,7 @@ public class Intelligence : MonoBehaviour
     }
     public void ButtonFour()
     {
-        if (decompositionpoints >= 49)
+        if (decompositionpoints >= 50)
         {
             decompositionpoints -= 50;
             Parameters.developmentpoints += 5;
@@ -130,7 +130,7 @@ public class Intelligence : MonoBehaviour
     }
     public void ButtonFive()
     {
-        if (decompositionpoints >= 49)
+        if (decompositionpoints >= 50)
         {
             decompositionpoints -= 50;
             stabilityfrgpoints -= 5;

@@ -26,9 +26,7 @@ public class Parties : MonoBehaviour {
     public void ShutUpLDPG()
     {
         Parameters.politicspoints -= 50;
-            // The >= 4 test still allows a drop below zero, for example 4 - 5 = -1, because the
-            // clamp only happens elsewhere.
-            if (Parameters.unitypoints >= 4)
+            if (Parameters.unitypoints >= 5)
             {
                 Parameters.unitypoints -= 5;
             }
@@ -36,8 +34,7 @@ public class Parties : MonoBehaviour {
     public void SmoothOutLDPG()
     {
         Statistics.sdgpoints +=1;
-        // When support is 4, subtracting 5 gives -1, which lowers the loyalty sum.
-        if (dlpgsupport >= 4)
+        if (dlpgsupport >= 5)
         {
             dlpgsupport -= 5;
         }

@@ -40,6 +40,6 @@ public class Settings : MonoBehaviour {
     }
     public void SetRes()
     {
-         Screen.SetResolution(res[dropdown.value].width,res[dropdown.value].height, true);
+         Screen.SetResolution(res[dropdown.value].width,res[dropdown.value].height, !toggle.isOn);
     }
 }

@@ -18,6 +18,30 @@ public class DiplomacyTests
         Assert.Equal("0.75", scene.Show("Influence.sovietbar"));
     }
 
+    [Theory]
+    [InlineData("USAButtonTwo")]
+    [InlineData("USAButtonThree")]
+    [InlineData("FRGButtonTwo")]
+    [InlineData("FRGButtonThree")]
+    [InlineData("USSRButtonTwo")]
+    [InlineData("USSRButtonThree")]
+    public void ButtonsWaitForTheirPointsAndStopAtZero(string button)
+    {
+        var scene = new Scene();
+        Parameters.politicspoints = 20;
+        scene.Act("Diplomacy." + button);
+        Assert.Equal(20, Parameters.politicspoints);
+
+        Parameters.politicspoints = 100;
+        Diplomacy.usatrading = Diplomacy.frgtrading = Diplomacy.ussrtrading = 0;
+        Diplomacy.usarelationships = Diplomacy.frgrelationships = Diplomacy.ussrrelationships = 0;
+        scene.Act("Diplomacy." + button);
+        Assert.Equal(100, Parameters.politicspoints);
+        int[] values = { Diplomacy.usatrading, Diplomacy.frgtrading, Diplomacy.ussrtrading,
+            Diplomacy.usarelationships, Diplomacy.frgrelationships, Diplomacy.ussrrelationships };
+        Assert.All(values, value => Assert.Equal(0, value));
+    }
+
     [Fact]
     public void SovietInfluenceChoicesMoveTheBarAndTheTension()
     {
@@ -26,7 +50,7 @@ public class DiplomacyTests
         scene.Act("Influence.ArmedRace");
         scene.Act("Influence.EvilEmpireProtest");
 
-        Assert.Equal("0.85", scene.Show("Influence.sovietbar"));
+        Assert.Equal("0.9", scene.Show("Influence.sovietbar"));
         Assert.Equal("напряжение: 7", scene.Show("Diplomacy.voltageusa"));
         Assert.Equal("торговля: 7", scene.Show("Diplomacy.tradingussr"));
     }

@@ -8,13 +8,18 @@ public class EconomyTests
         var scene = new Scene();
         scene.Act("Economy.statemoneyPluse");
         scene.Act("Economy.taxesmoneyMinus");
+        Play.Times(scene, "Economy.militarymoneyMinus", 2);
         Assert.Equal("70 м.", scene.Show("Economy.state"));
         Assert.Equal("60 м.", scene.Show("Economy.taxes"));
-        Assert.Equal("80 Ш.", scene.Show("Parameters.politics"));
+        Assert.Equal("20 м.", scene.Show("Economy.military"));
+        Assert.Equal("60 Ш.", scene.Show("Parameters.politics"));
 
         scene.Act("next");
-        // Income 328, spending 500.
-        Assert.Equal("-172 м.", scene.Show("Economy.stamp"));
+        // Income 328, spending 480.
+        Assert.Equal("-152 м.", scene.Show("Economy.stamp"));
+        // Military spending at 20 takes the army's monthly point from the standing effects back.
+        Assert.Equal(100, Parameters.armypoints);
+        Assert.Equal(102, Parameters.developmentpoints);
     }
 
     [Fact]
