@@ -27,12 +27,11 @@ public class Music : MonoBehaviour
     /// </summary>
     AudioClip GetRandomClip()
     {
-        AudioClip clips_audioClip = null;
-        clips_audioClip = clips[Random.Range(0, clips.Length)];
-        while (clips.Length > 1 && clips_audioClip == audioSource.clip)
+        AudioClip clip = clips[Random.Range(0, clips.Length)];
+        while (clips.Length > 1 && clip == audioSource.clip)
         {
-            clips_audioClip = clips[Random.Range(0, clips.Length)];
+            clip = clips[Random.Range(0, clips.Length)];
         }
-        return clips_audioClip;
+        return clip;
     }
 }

@@ -14,8 +14,7 @@ public class Settings : MonoBehaviour {
     {
         Screen.fullScreen = true;
         toggle.isOn = false;
-        Resolution[] res1 = Screen.resolutions;
-        res = res1.Distinct().ToArray();
+        res = Screen.resolutions.Distinct().ToArray();
         string[] names = new string[res.Length];
         for (int i = 0; i < res.Length; i++)
         {
