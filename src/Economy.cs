@@ -63,7 +63,6 @@ public class Economy : MonoBehaviour
     /// </summary>
     public void EconomyTime()
     {
-        stampsmoney = 0;
         // The balance is income (taxes, armament, resources, products, free money and the three
         // trade values) minus the ten spending lines. With the starting values: 330 + 8 = 338
         // income, 490 spending, so the balance is -152. That already triggers the -100 penalty

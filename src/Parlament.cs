@@ -33,7 +33,6 @@ public class Parlament : MonoBehaviour {
     /// </summary>
     public void ParlamentSupport()
     {
-        parlamenthp = 0;
         parlamenthp = Parties.ndpdsupport + Parties.dbdsupport + Parties.sepgsupport + Parties.sdsgupport + Parties.dlpgsupport;
     }
     public void ErnstHefner ()
