@@ -68,8 +68,7 @@ public class Diplomacy : MonoBehaviour
         if (Parameters.politicspoints >= 100)
         {
             Parameters.politicspoints -= 100;
-            float result = Random.Range(0f, 100f);
-            result = Random.Range(0f, 75f);
+            float result = Random.Range(0f, 75f);
             if (50f > result)
             {
                 usarelationships++;
@@ -87,7 +86,6 @@ public class Diplomacy : MonoBehaviour
                     usatrading = 10;
                 }
             }
-            result = Random.Range(0f, 25f);
         }
     }
     /// <summary>
@@ -129,8 +127,7 @@ public class Diplomacy : MonoBehaviour
         if (Parameters.politicspoints >= 100)
         {
             Parameters.politicspoints -= 100;
-            float result = Random.Range(0f, 100f);
-            result = Random.Range(0f, 75f);
+            float result = Random.Range(0f, 75f);
             if (50f > result)
             {
                 frgrelationships++;
@@ -148,7 +145,6 @@ public class Diplomacy : MonoBehaviour
                     frgtrading = 10;
                 }
             }
-            result = Random.Range(0f, 25f);
         }
     }
     public void FRGButtonTwo()
@@ -181,8 +177,7 @@ public class Diplomacy : MonoBehaviour
         if (Parameters.politicspoints >= 100)
         {
             Parameters.politicspoints -= 100;
-            float result = Random.Range(0f, 100f);
-            result = Random.Range(0f, 75f);
+            float result = Random.Range(0f, 75f);
             if (50f > result)
             {
                 ussrrelationships++;
@@ -200,7 +195,6 @@ public class Diplomacy : MonoBehaviour
                     ussrtrading = 10;
                 }
             }
-            result = Random.Range(0f, 25f);
         }
     }
     /// <summary>
